@@ -2,6 +2,7 @@ using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using System;
 using System.ServiceModel;
+using AltaRo;
 
 [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0"), ServiceContractAttribute(Namespace="https://www.zenralio.com/edms", ConfigurationName="ZenralioDocument")]
 public interface ZenralioDocument {

@@ -2,9 +2,7 @@ using System;
 using Microsoft.SharePoint.Client;
 using AltaRo.BO;
 using System.IO;
-using Zenralio2EdmsServicePoint2007.ServiceReference2000;
 using AltaRo.Utils;
-using AltaRo.ServiceRef;
 
 namespace AltaRo.Utils
 {
@@ -121,9 +119,9 @@ namespace AltaRo.Utils
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public static ServiceRef.Type BuildType(Zenralio2SPMappingConfig zenralio2SPMappingConfig, Request requestKeys, ListItem item, string listName)
+        public static AltaRo.Type BuildType(Zenralio2SPMappingConfig zenralio2SPMappingConfig, Request requestKeys, ListItem item, string listName)
         {
-            ServiceRef.Type type = new ServiceRef.Type();
+            AltaRo.Type type = new AltaRo.Type();
             try
             {
                 if (listName == AppConstants.SourceMappings.DefaultListName)

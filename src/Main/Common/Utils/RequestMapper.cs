@@ -4,7 +4,6 @@ using AltaRo.BO;
 using AltaRo.Utils;
 using NLog;
 using System.Xml;
-using Zenralio2EdmsServicePoint2007.ServiceReference2000;
 
 namespace AltaRo
 {

@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.ServiceModel;
 using System.Xml.Serialization;
 
+namespace AltaRo
+{
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
     [System.SerializableAttribute()]
@@ -1061,3 +1063,4 @@ using System.Xml.Serialization;
             return base.Channel.updateUserDefinedFields(request);
         }
     }
+}

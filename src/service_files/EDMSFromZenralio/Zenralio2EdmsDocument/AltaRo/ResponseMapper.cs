@@ -26,7 +26,7 @@ namespace AltaRo
                 throw new ArgumentNullException("mappingConfigPath", "Argument cannot be null");
             }
 
-            if (!File.Exists(mappingConfigPath)) 
+            if (!System.IO.File.Exists(mappingConfigPath)) 
             {
                 throw new IOException();
             }
