@@ -49,7 +49,7 @@ namespace AltaRo.Utils
             try
             {
                 objectId.contextType = (string)item[AppConstants.SourceMappings.ContextType];
-                objectId.IdentifierDisplay = (string)item[AppConstants.SourceMappings.RecordId];
+                objectId.IdentifierDisplay = (string)item[AppConstants.SourceMappings.Alt_ID];
                 objectId.Keys = BuildKeys(zenralio2SPMappingConfig, requestKeys, item);
                 objectId.Value = null;
             }

@@ -31,7 +31,7 @@ namespace AltaRo
                 document.Description = (string)item["Description0"];
                 document.DocumentLocators = Helper.BuildDocumentLocator(config, requestKeys,context,item);
                 document.EditURL = null;
-                document.IdentifierDisplay = (string)item["RecordId"];
+                document.IdentifierDisplay = (string)item["Alt_ID"];
                 document.Keys = Helper.BuildKeys(config, requestKeys, item);
                 document.ObjectId = Helper.BuildObjectIdentifier(config, requestKeys, item);
                 document.Status = null;
