@@ -53,18 +53,19 @@ namespace Microsoft.SharePoint.Client
         {
             Uri uri = new Uri(webUrl);
             string path = Uri.UnescapeDataString(uri.AbsolutePath).TrimEnd('/');
+            string name = uri.Host + path;
             lock (Sites)
             {
                 Site site;
-                if (!Sites.TryGetValue(uri.Host + path, out site))
+                if (!Sites.TryGetValue(name, out site))
                 {
-                    string file = Path.Combine(Environment.CurrentDirectory, "sharepoint", uri.Host + path + ".xml");
+                    string file = Path.Combine(Environment.CurrentDirectory, "sharepoint", name + ".xml");
                     if (!System.IO.File.Exists(file))
                     {
                         throw new WebException("The remote server returned an error: (404) Not Found.", WebExceptionStatus.ProtocolError);
                     }
                     site = new Site(webUrl, path, XElement.Load(file));
-                    Sites.Add(uri.Host + path, site);
+                    Sites.Add(name, site);
                 }
                 return site;
             }
