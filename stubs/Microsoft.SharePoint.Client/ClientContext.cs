@@ -27,11 +27,6 @@ namespace Microsoft.SharePoint.Client
             }
         }
 
-        internal Site Site
-        {
-            get { return Web.Site; }
-        }
-
         /// <summary>
         /// Every request has already run against the site, so there is nothing left to load.
         /// </summary>

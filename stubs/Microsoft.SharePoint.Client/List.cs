@@ -88,7 +88,7 @@ namespace Microsoft.SharePoint.Client
 
         public static FileInformation OpenBinaryDirect(ClientContext context, string serverRelativeUrl)
         {
-            byte[] content = context.Site.GetFile(serverRelativeUrl);
+            byte[] content = context.Web.Site.GetFile(serverRelativeUrl);
             if (content == null)
             {
                 throw new WebException("The remote server returned an error: (404) Not Found.", WebExceptionStatus.ProtocolError);

@@ -84,6 +84,8 @@ namespace Microsoft.SharePoint.Client
 
     internal class SiteList
     {
+        private const string ItemMissing = "Item does not exist. It may have been deleted by another user.";
+
         private readonly Site site;
         private readonly int number;
         private readonly List<Dictionary<string, object>> items = new List<Dictionary<string, object>>();
@@ -137,7 +139,7 @@ namespace Microsoft.SharePoint.Client
                 Dictionary<string, object> fields = items.FirstOrDefault(i => (int)i["ID"] == id);
                 if (fields == null)
                 {
-                    throw new ArgumentException("Item does not exist. It may have been deleted by another user.");
+                    throw new ArgumentException(ItemMissing);
                 }
                 return fields;
             }
@@ -150,10 +152,11 @@ namespace Microsoft.SharePoint.Client
         {
             XElement view = XElement.Parse(viewXml);
             XElement where = view.Descendants("Where").FirstOrDefault();
+            XElement condition = where == null ? null : where.Elements().Single();
             XElement rowLimit = view.Element("RowLimit");
             lock (site)
             {
-                IEnumerable<Dictionary<string, object>> found = items.Where(i => where == null || Matches(where.Elements().Single(), i));
+                IEnumerable<Dictionary<string, object>> found = items.Where(i => condition == null || Matches(condition, i));
                 if (rowLimit != null)
                 {
                     found = found.Take(int.Parse(rowLimit.Value));
@@ -214,7 +217,7 @@ namespace Microsoft.SharePoint.Client
             {
                 if (!items.Remove(fields))
                 {
-                    throw new ArgumentException("Item does not exist. It may have been deleted by another user.");
+                    throw new ArgumentException(ItemMissing);
                 }
                 string fileRef = Value(fields, "FileRef") as string;
                 if (fileRef != null)
