@@ -34,7 +34,7 @@ namespace AltaRo.Utils
         /// <returns>XmlNode</returns>
         public static XmlNode GetXmlNode(this XElement element)
         {
-            if (element != null && !element.IsEmpty)
+            if (element != null)
             {
                 using (XmlReader reader = element.CreateReader())
                 {
