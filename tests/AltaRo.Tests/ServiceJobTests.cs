@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.ServiceModel;
 using Xunit;
 
@@ -72,6 +73,25 @@ namespace AltaRo.Tests
             Assert.All(documents, d => Assert.Null(d.content));
             Assert.All(documents, d => Assert.Equal(recordId, d.IdentifierDisplay));
             Assert.All(documents, d => Assert.Equal(recordId, d.ObjectId.IdentifierDisplay));
+        }
+
+        [Fact]
+        public void List_TakesARequestInTheContractsNamespace()
+        {
+            string recordId = TestSite.NewRecordId();
+            client.create(new createRequest(TestSite.NewDocument(recordId, "Permits")));
+
+            string response;
+            using (WebClient web = new WebClient())
+            {
+                web.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                web.Headers["SOAPAction"] = "\"https://www.zenralio.com/edms/list\"";
+                response = web.UploadString(client.Endpoint.Address.Uri, "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body>" +
+                    "<list xmlns='https://www.zenralio.com/edms'><ObjectId><Keys><string>AG1</string><string>PERMIT</string><string>4711</string></Keys>" +
+                    "<IdentifierDisplay>" + recordId + "</IdentifierDisplay></ObjectId></list></s:Body></s:Envelope>");
+            }
+
+            Assert.Contains("<IdentifierDisplay>" + recordId + "</IdentifierDisplay>", response);
         }
 
         [Fact]

@@ -879,7 +879,7 @@ namespace AltaRo
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="list", WrapperNamespace="http://www.zenralio.com/edms", IsWrapped=true)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="list", WrapperNamespace="https://www.zenralio.com/edms", IsWrapped=true)]
     public partial class listRequest {
         
         /// <remarks/>
