@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using AltaRo.ErrorManagement;
 using Microsoft.SharePoint.Client;
 using Xunit;
@@ -55,6 +56,17 @@ namespace AltaRo.Tests
             {
                 Environment.CurrentDirectory = workingDirectory;
             }
+        }
+
+        [Fact]
+        public void TheSoapEncodedDocument_CarriesItsId()
+        {
+            XmlSerializer serializer = new XmlSerializer(new SoapReflectionImporter().ImportTypeMapping(typeof(Document)));
+            StringWriter xml = new StringWriter();
+
+            serializer.Serialize(xml, new Document { id = "7" });
+
+            Assert.Equal("7", ((Document)serializer.Deserialize(new StringReader(xml.ToString()))).id);
         }
 
         [Theory]

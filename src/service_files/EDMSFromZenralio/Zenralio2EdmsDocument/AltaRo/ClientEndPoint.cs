@@ -829,7 +829,7 @@ namespace AltaRo
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.SoapIgnoreAttribute()]
+        [System.Xml.Serialization.SoapElementAttribute()]
         public string id {
             get {
                 return this.idField;
