@@ -236,7 +236,7 @@ namespace AltaRo
                             }
                         }
 
-                        var listName = ((List<SPList>)thisCategory).First().ListName;
+                        var listName = thisCategory.First().ListName;
 
                         logger.Trace("The list name is " + listName);
 
@@ -519,8 +519,7 @@ namespace AltaRo
             }
             if (thisCategory.Count > 0)
             {
-                var lName = thisCategory.First().ListName;
-                listName=lName;
+                listName = thisCategory.First().ListName;
             }
             
             return listName;
