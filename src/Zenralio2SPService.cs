@@ -135,9 +135,9 @@ namespace AltaRo
                         return null;
                     }
                     logger.Trace("RecordId is: " + request.ObjectId.IdentifierDisplay);
-                    var listNamesMatchedWithCategoryInRequest = mapper.config.Key.SPLists.Select(l => l.ListName).Distinct();
+                    var listNames = mapper.config.Key.SPLists.Select(l => l.ListName).Distinct();
                     List<Document> alldocs = new List<Document>();
-                    foreach (var listName in listNamesMatchedWithCategoryInRequest)
+                    foreach (var listName in listNames)
                     {
                         if (string.IsNullOrEmpty(listName))
                         {
