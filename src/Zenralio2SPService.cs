@@ -362,11 +362,11 @@ namespace AltaRo
                         if (listName == "Records")
                         {
                             FieldLookupValue lookupValue = new FieldLookupValue();
-                            int categoyrId = GetCategoryId(request.Document.Type.IdentifierDisplay);
+                            int categoryId = GetCategoryId(request.Document.Type.IdentifierDisplay);
 
-                            if (categoyrId > 0)
+                            if (categoryId > 0)
                             {
-                                lookupValue.LookupId = categoyrId;
+                                lookupValue.LookupId = categoryId;
                                 listItem["Category"] = lookupValue;
                             }
                             
